@@ -1,0 +1,34 @@
+using System;
+using System.Windows.Forms;
+
+
+
+namespace PromiseMailGUI
+{
+    static class Program
+    {
+        /// <summary>
+        /// アプリケーションのメイン エントリ ポイントです。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // The named mutex "PromiseMail" allows only one running instance; a second launch
+            // fails the zero-wait check and exits at once.
+            System.Threading.Mutex mtx = new System.Threading.Mutex(false, "PromiseMail");
+
+            if (mtx.WaitOne(0, false) == false)
+            {
+                return;
+            }
+
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            PromiseMail refm = new PromiseMail();
+            Application.Run(refm);
+
+            mtx.ReleaseMutex();
+        }
+    }
+}
