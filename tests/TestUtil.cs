@@ -1,0 +1,49 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using NUnit.Framework;
+
+namespace PromiseMail.Tests
+{
+    // Each test gets its own APPDATA, so the settings file and the sync folders start empty.
+    public abstract class TestBase
+    {
+        protected string AppData;
+
+        [SetUp]
+        public void FreshAppData()
+        {
+            AppData = Path.Combine(Path.GetTempPath(), "pm-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(AppData);
+            Environment.SetEnvironmentVariable("APPDATA", AppData);
+        }
+
+        protected string PromiseMailDir(string sub)
+        {
+            return Path.Combine(AppData, "PromiseMail", sub);
+        }
+
+        // Calls a control's protected On<Event>(args), as the window system would.
+        protected static void Raise(Control control, string onEvent, EventArgs args)
+        {
+            control.GetType().GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic, null,
+                new[] { args.GetType() }, null).Invoke(control, new object[] { args });
+        }
+
+        protected static void Click(Control control)
+        {
+            Raise(control, "OnClick", EventArgs.Empty);
+        }
+
+        protected static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        protected static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+    }
+}
