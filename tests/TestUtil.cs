@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -39,6 +40,22 @@ namespace PromiseMail.Tests
         protected static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        // Acts on the next visible form of that type (a MessageBox is "MessageBoxForm") once a modal loop shows it.
+        protected static void WhenShown(string formType, Action<Form> act)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == formType && f.Visible);
+                if (form != null)
+                {
+                    timer.Dispose();
+                    act(form);
+                }
+            };
+            timer.Start();
         }
 
         protected static object Field(object owner, string name)

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using PromiseMailGUI;
 using PromiseControl;
+using PromiseMailLib;
 
 namespace PromiseMailGUI
 {
