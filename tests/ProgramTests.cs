@@ -152,6 +152,53 @@ namespace PromiseMail.Tests
             Assert.That(Find<Label>(env, "lblGoogleTitle").Text, Is.EqualTo("(連携なし)"));
         }
 
+        // Fills the link dialog, fetches the account's calendars and takes the second, 仕事.
+        internal static void LinkWorkCalendar(Form dialog, string password)
+        {
+            Find<TextBox>(dialog, "textLogin").Text = CalendarServerFixture.Login;
+            Find<TextBox>(dialog, "textPassword").Text = password;
+            Find<Button>(dialog, "buttonGetCalendar").PerformClick();
+            Find<ListBox>(dialog, "listCalendar").SelectedIndex = 1;
+            Find<Button>(dialog, "buttonOK").PerformClick();
+        }
+
+        [Test]
+        public void TickingTheBoxLinksTheChosenCalendarAndStartsSyncUntickingStopsIt()
+        {
+            main.EnvSetting_Click(main, null);
+            CheckBox link = Find<CheckBox>(env, "checkGCalSetting");
+            WhenShown("GCalInfoSetting", dialog => LinkWorkCalendar(dialog, CalendarServerFixture.Password));
+            link.Checked = true;
+
+            Assert.That(env.mGCalChecked, Is.True);
+            Assert.That(env.mLoginStr + " " + env.mPasswdStr, Is.EqualTo(CalendarServerFixture.Login + " " + CalendarServerFixture.Password));
+            Assert.That(env.mURLStr, Is.EqualTo(CalendarServerFixture.WorkFeed));
+            Assert.That(env.mTitleStr, Is.EqualTo("仕事"));
+            Assert.That(Find<Label>(env, "lblGoogleTitle").Text, Is.EqualTo("仕事"));
+            Assert.That(env.mGCalTread, Is.Not.Null);
+
+            link.Checked = false;
+            Assert.That(env.mGCalTread, Is.Null);
+            Assert.That(env.mGCalChecked, Is.False);
+            Assert.That(Find<Label>(env, "lblGoogleTitle").Text, Is.EqualTo("(連携なし)"));
+        }
+
+        [Test]
+        public void WrongPasswordShowsTheFailureListsNothingAndCancelChangesNothing()
+        {
+            GCalInfoSetting dialog = new GCalInfoSetting { mStrLogin = CalendarServerFixture.Login, mStrPassword = "wrong", mEnvSettingFrom = env };
+            dialog.Show();
+            Find<Button>(dialog, "buttonGetCalendar").PerformClick();
+            Assert.That(Find<ListBox>(dialog, "listCalendar").Items, Is.Empty);
+            Assert.That(Find<Label>(dialog, "labelMessage").Text, Does.Contain("401"));
+
+            Find<Button>(dialog, "buttonOK").PerformClick();
+            Assert.That(dialog.Visible, Is.True);
+            Find<Button>(dialog, "buttonCancel").PerformClick();
+            Assert.That(env.mGCalChecked, Is.False);
+            Assert.That(env.mPasswdStr, Is.Empty);
+        }
+
         [Test]
         public void EnvironmentReadsStoredValuesAndStartsSyncWhenLinked()
         {

@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using NUnit.Framework;
+
+// A window left waiting for an answer fails its test instead of holding up the run.
+[assembly: Timeout(120000)]
 
 namespace PromiseMail.Tests
 {
@@ -11,6 +15,7 @@ namespace PromiseMail.Tests
     public abstract class TestBase
     {
         protected string AppData;
+        static readonly List<Timer> s_Pending = new List<Timer>();
 
         [SetUp]
         public void FreshAppData()
@@ -18,6 +23,14 @@ namespace PromiseMail.Tests
             AppData = Path.Combine(Path.GetTempPath(), "pm-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(AppData);
             Environment.SetEnvironmentVariable("APPDATA", AppData);
+        }
+
+        // An answer a test prepared and no window took must not answer the next test's window.
+        [TearDown]
+        public void DropUnusedAnswers()
+        {
+            s_Pending.ForEach(timer => timer.Dispose());
+            s_Pending.Clear();
         }
 
         protected string PromiseMailDir(string sub)
@@ -55,6 +68,7 @@ namespace PromiseMail.Tests
                     act(form);
                 }
             };
+            s_Pending.Add(timer);
             timer.Start();
         }
 
