@@ -3,7 +3,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build PromiseMail.slnx
-export APPDATA=$(mktemp -d) MONO_IOMAP=all LD_LIBRARY_PATH=$PWD/stubs/user32/bin
+export APPDATA=$(mktemp -d) MONO_IOMAP=all LD_LIBRARY_PATH=$PWD/stubs/user32/bin FONTCONFIG_FILE=$PWD/fonts.conf
 rc=0
 xvfb-run -a mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/nunit.consolerunner/3.16.3/tools/nunit3-console.exe" \
   tests/bin/Debug/net48/PromiseMail.Tests.dll --result=tests/bin/TestResult.xml || rc=$?

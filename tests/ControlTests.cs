@@ -32,6 +32,13 @@ namespace PromiseMail.Tests
                 Assert.That(calendar.StartDate.DayOfWeek, Is.EqualTo(DayOfWeek.Monday));
                 Assert.That(changes, Is.EqualTo(4));
 
+                // Then down to the last row's Saturday: the anchor becomes the start.
+                Cursor.Position = Find<Label>(calendar, "labelDate41").PointToScreen(new Point(5, 5));
+                Application.DoEvents();
+                Raise(anchor, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 0, 0, 0));
+                Assert.That(calendar.EndDate - calendar.StartDate, Is.EqualTo(TimeSpan.FromDays(23)));
+                Assert.That(calendar.EndDate.DayOfWeek, Is.EqualTo(DayOfWeek.Saturday));
+
                 Label title = Find<Label>(calendar, "labelTitle");
                 DateTime shown = DateTime.ParseExact(title.Text, "yyyy年MM月", null);
                 Click(Find<PromiseButton>(calendar, "buttonNext"));
