@@ -63,6 +63,16 @@ namespace PromiseMail.Tests
         }
 
         [Test]
+        public void HotkeyMessageBringsBackTheMainWindow()
+        {
+            main.EnvSetting_Click(main, null);
+            Message hotkey = Message.Create(main.Handle, 0x0312, (System.IntPtr)1, System.IntPtr.Zero);
+            main.GetType().GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(main, new object[] { hotkey });
+            Assert.That(main.Visible && !env.Visible, Is.True);
+        }
+
+        [Test]
         public void TemplateSaveStoresEveryFieldAndEmptyFieldsSaveTheirWatermark()
         {
             main.RegularSetting_Click(main, null);
