@@ -59,6 +59,30 @@ namespace PromiseMail.Tests
             button.OverChange = false;
             Raise(button, "OnMouseEnter", EventArgs.Empty);
             Assert.That(button.BackgroundImage, Is.SameAs(normal));
+
+            // The caption is painted over the image in ForeColor; without Text only the image shows.
+            Assert.That(WhitePixels(new PromiseButton()), Is.Zero);
+            Assert.That(WhitePixels(new PromiseButton { Text = "設定(&S)" }), Is.GreaterThan(10));
+        }
+
+        private static int WhitePixels(PromiseButton button)
+        {
+            Bitmap grey = new Bitmap(58, 24), shot = new Bitmap(58, 24);
+            using (Graphics g = Graphics.FromImage(grey)) g.Clear(Color.Gray);
+            button.Size = grey.Size;
+            button.BackgroundImage = grey;
+            button.ForeColor = Color.White;
+            int white = 0;
+            using (Graphics g = Graphics.FromImage(shot))
+            {
+                PaintEventArgs pe = new PaintEventArgs(g, new Rectangle(Point.Empty, shot.Size));
+                Raise(button, "OnPaintBackground", pe);
+                Raise(button, "OnPaint", pe);
+            }
+            for (int x = 0; x < shot.Width; x++)
+                for (int y = 0; y < shot.Height; y++)
+                    if (shot.GetPixel(x, y).R > 200) white++;
+            return white;
         }
 
         [Test]

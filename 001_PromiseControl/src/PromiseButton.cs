@@ -43,6 +43,17 @@ namespace PromiseControl
             set { this._overChange = value; }
         }
 
+        // Text があれば、画像の上に中央揃えで描く（& はニーモニックの下線になる）
+        protected override void OnPaint(PaintEventArgs pe)
+        {
+            base.OnPaint(pe);
+            if (!string.IsNullOrEmpty(this.Text))
+            {
+                TextRenderer.DrawText(pe.Graphics, this.Text, this.Font, this.ClientRectangle, this.ForeColor,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+            }
+        }
+
         // マウスが入った時はオーバー画像を表示する
         protected override void OnMouseEnter(EventArgs e)
         {
