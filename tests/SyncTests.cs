@@ -42,11 +42,12 @@ namespace PromiseMail.Tests
         }
 
         [Test]
-        public void FilesBecomeEventsAndMoveToDelWhileAWrongHeaderIsSetAside()
+        public void FilesBecomeEventsAndMoveToDelWhileAWrongHeaderOrAShortFileIsSetAside()
         {
             WriteSyncFile("g_1.tmp", "PMail-GCal-Coopration", "2026/12/20 10:00:00", "2026/12/20 11:30:00");
             WriteSyncFile("g_2.tmp", "PMail-GCal-Coopration", "2026/12/21 13:00:00", "2026/12/21 14:00:00");
             WriteSyncFile("g_3.tmp", "PMail-Other", "2026/12/22 13:00:00", "2026/12/22 14:00:00");
+            File.WriteAllText(Path.Combine(PromiseMailDir("gcal"), "g_4.tmp"), "PMail-GCal-Coopration\r\n" + title + "\r\n会議室A\r\n2026/12/23 13:00:00\r\n");
             Sync(CalendarServerFixture.Password, CalendarServerFixture.WorkFeed);
 
             XElement[] events = Arrived();
@@ -56,7 +57,7 @@ namespace PromiseMail.Tests
             Assert.That((string)first.Element(Gd + "where").Attribute("valueString"), Is.EqualTo("会議室A"));
             Assert.That((string)first.Element(Atom + "content"), Is.EqualTo("資料持参\nよろしく\n"));
             Assert.That(Directory.GetFiles(PromiseMailDir("gcal")), Is.Empty);
-            Assert.That(Directory.GetFiles(PromiseMailDir("del"), "*.tmp").Select(Path.GetFileName), Is.EquivalentTo(new[] { "g_1.tmp", "g_2.tmp", "ge_3.tmp" }));
+            Assert.That(Directory.GetFiles(PromiseMailDir("del"), "*.tmp").Select(Path.GetFileName), Is.EquivalentTo(new[] { "g_1.tmp", "g_2.tmp", "ge_3.tmp", "ge_4.tmp" }));
         }
 
         [Test]
@@ -68,6 +69,17 @@ namespace PromiseMail.Tests
             XElement when = Arrived().Single().Element(Gd + "when");
             Assert.That((string)when.Attribute("startTime"), Is.EqualTo("2026-12-31"));
             Assert.That((string)when.Attribute("endTime"), Is.EqualTo("2027-01-01"));
+        }
+
+        [Test]
+        public void UnreadableDateBefore24IsSetAsideAsGe()
+        {
+            WriteSyncFile("g_1.tmp", "PMail-GCal-Coopration", "2026/12/31 00:00:00", "2026/12/32 24:00:00");
+            Sync(CalendarServerFixture.Password, CalendarServerFixture.WorkFeed);
+
+            Assert.That(Arrived(), Is.Empty);
+            Assert.That(Directory.GetFiles(PromiseMailDir("del"), "*.tmp").Select(Path.GetFileName), Is.EquivalentTo(new[] { "ge_1.tmp" }));
+            Assert.That(File.ReadAllText(Path.Combine(PromiseMailDir("del"), "_gCalDebugInfo.log")), Does.Contain("CreateEvent Error"));
         }
 
         [Test]
@@ -93,12 +105,13 @@ namespace PromiseMail.Tests
         }
 
         [Test]
-        public void RefusedInsertSetsTheFileAsideAsGe()
+        public void RefusedInsertSetsTheFileAsideAsGeOverAnEarlierOne()
         {
+            File.WriteAllText(Path.Combine(PromiseMailDir("del"), "ge_1.tmp"), "");
             WriteSyncFile("g_1.tmp", "PMail-GCal-Coopration", "2026/12/20 10:00:00", "2026/12/20 11:30:00");
             Sync(CalendarServerFixture.Password, "http://www.google.com/calendar/feeds/nosuch/private/full");
 
-            Assert.That(File.Exists(Path.Combine(PromiseMailDir("del"), "ge_1.tmp")), Is.True);
+            Assert.That(File.ReadAllText(Path.Combine(PromiseMailDir("del"), "ge_1.tmp"), Encoding.GetEncoding("shift_jis")), Does.Contain(title));
             Assert.That(File.ReadAllText(Path.Combine(PromiseMailDir("del"), "_gCalDebugInfo.log")), Does.Contain("CreateEvent Error").And.Contain("404"));
         }
     }

@@ -419,8 +419,8 @@ namespace PromiseMailGUI
                 textGCalURL.Text = mURLStr;
                 lblGoogleTitle.Text = mTitleStr;
 
-                // The global hotkey is removed while the form is visible. hotkeyFlg records this
-                // so the hide branch re-registers only a key that was actually removed.
+                // The global hotkey is removed while the form is visible. hotkeyFlg records this;
+                // the hide branch registers the removed key, or one newly saved while shown.
                 if (mHotkey != Keys.None)
                 {
                     // ホットキーをはずします
@@ -432,7 +432,7 @@ namespace PromiseMailGUI
             }
             else
             {
-                if (hotkeyFlg)
+                if (hotkeyFlg || mHotkey != Keys.None)
                 {
                     // 退避したショートカットキー
                     pointer.registHotkey(mHotkey);
@@ -693,6 +693,7 @@ namespace PromiseMailGUI
 
                 //描いた楕円の内側をForm全体に描いてRegionクラスを作成
                 this.Region = new Region(gp);
+                gp.Dispose();
             }
         }
 

@@ -43,6 +43,7 @@ namespace PromiseMailGUI
             gcalInfoSetting.StartPosition = FormStartPosition.CenterParent;
 
             gcalInfoSetting.ShowDialog();
+            gcalInfoSetting.Dispose();
 
             // mGCalChecked is read from the shared setting the dialog was given, so cancelling
             // without checking it saves nothing.

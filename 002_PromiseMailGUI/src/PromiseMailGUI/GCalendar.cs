@@ -442,7 +442,8 @@ public void DoWork(object o)
                     {
                         // Unreadable files are renamed ge_ into the del folder so they are not
                         // picked up again.
-                        fi.MoveTo(Path.Combine(m_strDelPath, fi.Name.Replace("g_", "ge_")));
+                        fi.CopyTo(Path.Combine(m_strDelPath, fi.Name.Replace("g_", "ge_")), true);
+                        fi.Delete();
                     }
                     catch
                     {
@@ -466,11 +467,12 @@ public void DoWork(object o)
         }
 
         // ヘッダ不一致等の異常発生
-        if (!((strUpper != null) && (strUpper.Equals("PMail-GCal-Coopration"))))
+        if (!((strUpper != null) && (strUpper.Equals("PMail-GCal-Coopration")) && (strEnd != null)))
         {
             try
             {
-                fi.MoveTo(Path.Combine(m_strDelPath, fi.Name.Replace("g_", "ge_")));
+                fi.CopyTo(Path.Combine(m_strDelPath, fi.Name.Replace("g_", "ge_")), true);
+                fi.Delete();
             }
             catch
             {
@@ -487,10 +489,14 @@ public void DoWork(object o)
         if (strEnd.IndexOf("24:00:00") >= 0)
 		{
             strEnd = strEnd.Replace("24:00:00", "00:00:00");
-			DateTime dateTime = DateTime.Parse(strEnd);
-			dateTime = dateTime.AddDays(1);
-			// 時分秒をゼロにして日付部分のみの値にします。
-            strEnd = string.Format("{0:yyyy/MM/dd 00:00:00}", dateTime.Date);
+			DateTime dateTime;
+			// 日付が読めない時は strEnd をそのまま渡し、CreateEvent の失敗として ge_ に移します。
+			if (DateTime.TryParse(strEnd, out dateTime))
+			{
+				dateTime = dateTime.AddDays(1);
+				// 時分秒をゼロにして日付部分のみの値にします。
+				strEnd = string.Format("{0:yyyy/MM/dd 00:00:00}", dateTime.Date);
+			}
 
             if (strStart.IndexOf("00:00:00") >= 0)
 			{
@@ -524,7 +530,8 @@ public void DoWork(object o)
             catch (Exception CEerr)
             {
                 // One failed insert stops the pass; remaining files wait for the next tick.
-                fi.MoveTo(Path.Combine(m_strDelPath, fi.Name.Replace("g_", "ge_")));
+                fi.CopyTo(Path.Combine(m_strDelPath, fi.Name.Replace("g_", "ge_")), true);
+                fi.Delete();
                 //debug ファイルへの書込み
                 try
                 {

@@ -477,6 +477,7 @@ namespace PromiseMailGUI
                 path.AddArc(LeftOffset, TopOffset, X, Y, 180, 90);
 
                 Region = new Region(path);
+                path.Dispose();
             }
         }
 
