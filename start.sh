@@ -8,4 +8,4 @@ port=${PORT:-18080}
 export APPDATA=${APPDATA:-$HOME/.promisemail} MONO_IOMAP=all http_proxy=http://127.0.0.1:$port LD_LIBRARY_PATH=$PWD/stubs/user32/bin FONTCONFIG_FILE=$PWD/fonts.conf
 mkdir -p "$APPDATA"
 exec 3> >(exec mono stubs/CalendarServer/bin/Debug/net48/CalendarServer.exe "$port" "${LOGIN:-user@example.com}" "${PASSWORD:-himitsu}" default 仕事)
-mono 002_PromiseMailGUI/src/PromiseMailGUI/bin/Debug/net48/PromiseMailGUI.exe
+mono PromiseMailGUI/bin/Debug/net48/PromiseMailGUI.exe
