@@ -1,6 +1,6 @@
 using System;
 
-//LF ComponentModelLibの有効化
+// ComponentModelLibの有効化
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -17,20 +17,20 @@ namespace PromiseMailGUI
     /// </summary>
     public class RegularSetting : Form
     {
-        //LF 定型フォーム 改行文字
+        // 定型フォーム 改行文字
         private const string strLineEnd = "\n";
 
-        //LF 設定変更確認メッセージ
+        // 設定変更確認メッセージ
         private const string MSG_MODIFY_TITLE = "確認メッセージ";
         private const string MSG_MODIFY_BODY  = "定型フォームが更新されています。設定を保存しますか？";
 
-        //LF フォームのTop,Lefの調整
+        // フォームのTop,Lefの調整
         private const int TopOffset = 9;
         private const int LeftOffset = 10;
         private const int RightOffset = 26;
         private const int BottomOffset = 27;
 
-        //LF コントロール
+        // コントロール
         private IContainer components = null;
         private WatermarkTextBox textPromiseStart;
         private WatermarkTextBox textDateTime;
@@ -44,13 +44,13 @@ namespace PromiseMailGUI
         private PromiseButton buttonClose;
         private Label labelPreview;
 
-        //LF プレビューウインドが表示の場合 -> true
+        // プレビューウインドが表示の場合 -> true
         private bool blPreviewDisp = true;
 
-        //LF デスクトップ角丸加工用の変数
+        // デスクトップ角丸加工用の変数
         private int Curvature = 16;
 
-        //LF フォームのname変数
+        // フォームのname変数
         public PromiseMail pointer;
         public string mPromiseStart;
         public string mFixedString;
@@ -63,38 +63,38 @@ namespace PromiseMailGUI
         private Point mousePoint;
         private int nRightMargin = 0;
 
-        //LF Defultメソッド
-        //LF コンストラクタ
+        // Defultメソッド
+        // コンストラクタ
 
         public RegularSetting(PromiseMailRapper PromiseRapper)
         {
-            //LF Initialization
+            // Initialization
             this.InitializeComponent();
 
-            //LF 画像をキレイにしたりフリッカ低減したりするお呪い
+            // 画像をキレイにしたりフリッカ低減したりするお呪い
             SetStyle(ControlStyles.DoubleBuffer, true);
             SetStyle(ControlStyles.UserPaint, true);
             SetStyle(ControlStyles.AllPaintingInWmPaint, true);
 
-            //LF プロミスメール記号
+            // プロミスメール記号
             textPromiseStart.Text = PromiseRapper.getPromiseMailFormat(0);
 
-            //LF 日付フィールド
+            // 日付フィールド
             textDateTime.Text = PromiseRapper.getPromiseMailFormat(4);
 
-            //LF 場所フィールド
+            // 場所フィールド
             textLocation.Text = PromiseRapper.getPromiseMailFormat(5);
 
-            //LF 件名フィールド
+            // 件名フィールド
             textSubject.Text = PromiseRapper.getPromiseMailFormat(6);
 
-            //LF 内容指定フィールド
+            // 内容指定フィールド
             textContent.Text = PromiseRapper.getPromiseMailFormat(7);
 
-            //LF 決定済みフィールド
+            // 決定済みフィールド
             textFixedString.Text = PromiseRapper.getPromiseMailFormat(11);
 
-            //LF メール結語
+            // メール結語
             textMailEnd.Text = PromiseRapper.getPromiseMailFormat(2);
 
             // Snapshot used by closeWindow to throw away unsaved edits.
@@ -108,8 +108,8 @@ namespace PromiseMailGUI
 
         }
 
-        //LF Offにはせず裏に開きっぱなしになっても邪魔にならないフォームになるのでLoad内で座標を調整する
-        //LF 表示位置の調整
+        // Offにはせず裏に開きっぱなしになっても邪魔にならないフォームになるのでLoad内で座標を調整する
+        // 表示位置の調整
 
         private void RegularSetting_Load(object sender, EventArgs e)
         {
@@ -118,7 +118,7 @@ namespace PromiseMailGUI
             Location = pointer.Location;
         }
 
-        //LF フォーカス時にテキストを全選択
+        // フォーカス時にテキストを全選択
 
         private void textBox_Enter(object sender, EventArgs e)
         {
@@ -127,7 +127,7 @@ namespace PromiseMailGUI
             selectedBox.SelectAll();
         }
 
-        //LF プレビューの更新
+        // プレビューの更新
 
         private void UpdatePreview(object sender, EventArgs e)
         {
@@ -152,7 +152,7 @@ namespace PromiseMailGUI
             textPreview.Text = strPrev;
         }
 
-        //LF 表示フィールドの更新
+        // 表示フィールドの更新
 
         private void RegularSetting_VisibleChanged(object sender, EventArgs e)
         {
@@ -170,7 +170,7 @@ namespace PromiseMailGUI
             }
         }
 
-        //LF 定型フォームを更新してフォームを閉じる
+        // 定型フォームを更新してフォームを閉じる
 
         private void buttonRegularSetting_Click(object sender, EventArgs e)
         {
@@ -241,7 +241,7 @@ namespace PromiseMailGUI
             CloseButton_Click(sender, e);
         }
 
-        //LF 全フィールドをwatermarkに戻す
+        // 全フィールドをwatermarkに戻す
 
         private void buttonDefault_Click(object sender, EventArgs e)
         {
@@ -264,7 +264,7 @@ namespace PromiseMailGUI
             textContent.Modified = true;
         }
 
-        //LF 変更があれば確認してからフォームを閉じる
+        // 変更があれば確認してからフォームを閉じる
 
         public bool closeWindow()
         {
@@ -310,7 +310,7 @@ namespace PromiseMailGUI
         }
 
 
-        //LF ショートカット追加
+        // ショートカット追加
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
@@ -330,8 +330,8 @@ namespace PromiseMailGUI
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
-        //LF タブ行の移動ボタンのクリックイベント
-        //LF クリックされたら各フォームを開く
+        // タブ行の移動ボタンのクリックイベント
+        // クリックされたら各フォームを開く
         private void tabInputAssist_Click(object sender, EventArgs e)
         {
             pointer.InputAssist_Click(sender, e);
@@ -342,21 +342,21 @@ namespace PromiseMailGUI
             pointer.EnvSetting_Click(sender, e);
         }
 
-        //LF フォームが閉じられる直前に呼び出される
+        // フォームが閉じられる直前に呼び出される
 
         private void RegularSetting_FormClosing(object sender, FormClosingEventArgs e)
         {
             switch (e.CloseReason)
             {
-                //LF 原因不明
+                // 原因不明
                 case CloseReason.None:
-                //LF Windowsのシャットダウンから起動されました
+                // Windowsのシャットダウンから起動されました
                 case CloseReason.WindowsShutDown:
-                //LF MDI親フォームが閉じられた
+                // MDI親フォームが閉じられた
                 case CloseReason.MdiFormClosing:
                     break;
 
-                //LF ユーザー終了を伴う操作（Alt + F4、×ボタン）
+                // ユーザー終了を伴う操作（Alt + F4、×ボタン）
                 case CloseReason.UserClosing:
 
                     // The user's close is turned into the same path as the close button, and the
@@ -366,9 +366,9 @@ namespace PromiseMailGUI
                     e.Cancel = true;
                     break;
 
-                //LF  タスクマネージャの停止
-                //LF  親と一緒に閉じる時
-                //LF  プログラムから閉じられた
+                // タスクマネージャの停止
+                // 親と一緒に閉じる時
+                // プログラムから閉じられた
 
                 default:
                     break;
@@ -376,14 +376,14 @@ namespace PromiseMailGUI
         }
 
         
-        //LF 各フォームのクリックイベント
-        //LF クリックされたら各フォームを隠す
+        // 各フォームのクリックイベント
+        // クリックされたら各フォームを隠す
         private void CloseButton_Click(object sender, EventArgs e)
         {
             pointer.closeWindow(this);
         }
 
-        //LF プレビュー表示切替ボタン
+        // プレビュー表示切替ボタン
 
         private void buttonPreview_Click(object sender, EventArgs e)
         {
@@ -422,9 +422,9 @@ namespace PromiseMailGUI
             blPreviewDisp = !blPreviewDisp;
         }
 
-        //LF <フォーム移動のおまじない>
+        // <フォーム移動のおまじない>
 
-        //LF フォームのマウスドラッグ移動 
+        // フォームのマウスドラッグ移動 
 
         private void PromiseMail_MouseDown(object sender, MouseEventArgs e)
         {
@@ -434,7 +434,7 @@ namespace PromiseMailGUI
             }
         }
 
-        //LF フォームのマウスドラッグ移動 
+        // フォームのマウスドラッグ移動 
 
         private void PromiseMail_MouseMove(object sender, MouseEventArgs e)
         {
@@ -447,9 +447,9 @@ namespace PromiseMailGUI
             }
         }
 
-        //LF  </フォーム移動のおまじない>
+        // </フォーム移動のおまじない>
 
-        //LF 白い背景を角丸くするお呪い
+        // 白い背景を角丸くするお呪い
 
         protected override void OnPaint(PaintEventArgs pe)
         {
@@ -481,7 +481,7 @@ namespace PromiseMailGUI
             }
         }
 
-        //LF 使用中のリソースをすべてクリーンアップ
+        // 使用中のリソースをすべてクリーンアップ
 
         protected override void Dispose(bool disposing)
         {
@@ -492,7 +492,7 @@ namespace PromiseMailGUI
             base.Dispose(disposing);
         }
 
-        //LF デザイナ用のレイアウト
+        // デザイナ用のレイアウト
 
         private void InitializeComponent()
         {
