@@ -456,11 +456,11 @@ namespace PromiseMailGUI
                 EventArgs e
             )
         {
-            ScrollBar textWork = (ScrollBar)sender;
+            ScrollBar scrollWork = (ScrollBar)sender;
             // Dragging stops at 100. With the default LargeChange of 10, the reachable maximum is
             // Maximum - LargeChange + 1 = 109 - 10 + 1 = 100. Code can still assign values up to
             // 109.
-            labelOpacity.Text = textWork.Value.ToString() + "%";
+            labelOpacity.Text = scrollWork.Value.ToString() + "%";
         }
 
         /// <summary>
@@ -632,7 +632,7 @@ namespace PromiseMailGUI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void PromiseMail_MouseDown
+        private void EnvSetting_MouseDown
             (
                 object sender,
                 System.Windows.Forms.MouseEventArgs e
@@ -651,7 +651,7 @@ namespace PromiseMailGUI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void PromiseMail_MouseMove
+        private void EnvSetting_MouseMove
             (
                 object sender,
                 System.Windows.Forms.MouseEventArgs e
@@ -1303,9 +1303,9 @@ namespace PromiseMailGUI
             this.WindowState = System.Windows.Forms.FormWindowState.Minimized;
             this.Load += new System.EventHandler(this.EnvSetting_Load);
             this.VisibleChanged += new System.EventHandler(this.EnvSetting_VisibleChanged);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.PromiseMail_MouseDown);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.EnvSetting_MouseDown);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.EnvSetting_FormClosing);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.PromiseMail_MouseMove);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.EnvSetting_MouseMove);
             groupInputSetting.ResumeLayout(false);
             groupBox1.ResumeLayout(false);
             groupBox1.PerformLayout();

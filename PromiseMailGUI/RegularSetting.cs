@@ -426,7 +426,7 @@ namespace PromiseMailGUI
 
         // フォームのマウスドラッグ移動 
 
-        private void PromiseMail_MouseDown(object sender, MouseEventArgs e)
+        private void RegularSetting_MouseDown(object sender, MouseEventArgs e)
         {
             if ((e.Button & MouseButtons.Left) == MouseButtons.Left)
             {
@@ -436,7 +436,7 @@ namespace PromiseMailGUI
 
         // フォームのマウスドラッグ移動 
 
-        private void PromiseMail_MouseMove(object sender, MouseEventArgs e)
+        private void RegularSetting_MouseMove(object sender, MouseEventArgs e)
         {
             if ((e.Button & MouseButtons.Left) == MouseButtons.Left)
             {
@@ -1015,9 +1015,9 @@ namespace PromiseMailGUI
             this.WindowState = System.Windows.Forms.FormWindowState.Minimized;
             this.Load += new System.EventHandler(this.RegularSetting_Load);
             this.VisibleChanged += new System.EventHandler(this.RegularSetting_VisibleChanged);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.PromiseMail_MouseDown);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.RegularSetting_MouseDown);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.RegularSetting_FormClosing);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.PromiseMail_MouseMove);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.RegularSetting_MouseMove);
             ((System.ComponentModel.ISupportInitialize)(buttonRegularSetting)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(buttonDefault)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(tabEnvSetting)).EndInit();
