@@ -219,10 +219,10 @@ namespace PromiseMailGUI
             checkAutoEntry.Checked = Boolean.Parse(PromiseRapper.getPromiseMailFormat(15));
 
             // グーグルカレンダー連携情報の取得２
-            textGCalLogin.Text = PromiseRapper.getPromiseMailFormat(17);
-            textGCalPwd.Text = PromiseRapper.getPromiseMailFormat(18);
-            textGCalURL.Text = PromiseRapper.getPromiseMailFormat(19);
-            lblGoogleTitle.Text = PromiseRapper.getPromiseMailFormat(20);
+            textGCalLogin.Text = PromiseRapper.getPromiseMailFormat(SETTING_TYPE.gmail_login);
+            textGCalPwd.Text = PromiseRapper.getPromiseMailFormat(SETTING_TYPE.gmail_password);
+            textGCalURL.Text = PromiseRapper.getPromiseMailFormat(SETTING_TYPE.gmail_url);
+            lblGoogleTitle.Text = PromiseRapper.getPromiseMailFormat(SETTING_TYPE.gmail_title);
             mGCalTread = null;
             // Set before Checked is assigned below so that, if the stored value turns the box on,
             // the CheckedChanged handler swallows that one event instead of opening the login
@@ -230,7 +230,7 @@ namespace PromiseMailGUI
             // change, no event fires, and the flag stays true until Load.
             mGoogleStartUp = true;
             // グーグルカレンダー連携情報の取得１
-            checkGCalSetting.Checked = Boolean.Parse(PromiseRapper.getPromiseMailFormat(16));
+            checkGCalSetting.Checked = Boolean.Parse(PromiseRapper.getPromiseMailFormat(SETTING_TYPE.useGCalScheduler));
 
             // 環境情報を内部参照値に保存
             mHotkey = localHotkey;
@@ -311,13 +311,13 @@ namespace PromiseMailGUI
             pointer.PromiseRapper.setPromiseMailFormat(checkAutoEntry.Checked.ToString(), 15);
 
             // 起動時の連携設定
-            pointer.PromiseRapper.setPromiseMailFormat(checkGCalSetting.Checked.ToString(), 16);
+            pointer.PromiseRapper.setPromiseMailFormat(checkGCalSetting.Checked.ToString(), SETTING_TYPE.useGCalScheduler);
 
             // グーグルカレンダー連携情報の保存
-            pointer.PromiseRapper.setPromiseMailFormat(textGCalLogin.Text, 17);
-            pointer.PromiseRapper.setPromiseMailFormat(textGCalPwd.Text, 18);
-            pointer.PromiseRapper.setPromiseMailFormat(textGCalURL.Text, 19);
-            pointer.PromiseRapper.setPromiseMailFormat(lblGoogleTitle.Text, 20);
+            pointer.PromiseRapper.setPromiseMailFormat(textGCalLogin.Text, SETTING_TYPE.gmail_login);
+            pointer.PromiseRapper.setPromiseMailFormat(textGCalPwd.Text, SETTING_TYPE.gmail_password);
+            pointer.PromiseRapper.setPromiseMailFormat(textGCalURL.Text, SETTING_TYPE.gmail_url);
+            pointer.PromiseRapper.setPromiseMailFormat(lblGoogleTitle.Text, SETTING_TYPE.gmail_title);
 
             // ＧＣＡＬ用件の表示モード（初期異動）
             pointer.PromiseRapper.setPromiseMailFormat("", 99);
@@ -358,7 +358,7 @@ namespace PromiseMailGUI
             )
         {
             // ショートカットキーの初期化
-            setTextShortCut(Keys.Z);
+            setTextShortCut(DEFAULT_SHORT_CUT_KEYS);
 
             // 不透明度設定の初期化
             scrollOpacity.Value = 90;
@@ -483,7 +483,7 @@ namespace PromiseMailGUI
             }
             // Keys.A to Keys.Z are the contiguous codes 65 to 90, so only letters are accepted;
             // any other key resets to no shortcut.
-            if ((int)e.KeyCode >= (int)Keys.A && (int)e.KeyCode <= (int)Keys.Z)
+            if (e.KeyCode >= Keys.A && e.KeyCode <= Keys.Z)
             {
                 // A～Zなら読み込む
                 setTextShortCut(e.KeyCode);
