@@ -1,8 +1,5 @@
 using System.Threading;
 using System.Windows.Forms;
-using System.Security.Cryptography;
-
-using Microsoft.VisualBasic;
 
 namespace PromiseMailGUI
 {
