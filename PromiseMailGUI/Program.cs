@@ -25,8 +25,7 @@ namespace PromiseMailGUI
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            PromiseMail refm = new PromiseMail();
-            Application.Run(refm);
+            Application.Run(new PromiseMail());
 
             mtx.ReleaseMutex();
         }
